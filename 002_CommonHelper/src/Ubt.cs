@@ -1,0 +1,15 @@
+using System;
+
+namespace CommonHelper
+{
+    public static class Ubt
+    {
+        public static void Send(string value)
+        {
+            // Suppressed so script errors never show a dialog.
+            var webBrowser = new System.Windows.Forms.WebBrowser { ScriptErrorsSuppressed = true };
+            // Text without "=" gets a default value, so "open" becomes "open=1".
+            webBrowser.Navigate(Common.GetUrl(value + (value.Contains("=") ? "" : "=1")));
+        }
+    }
+}
