@@ -79,6 +79,10 @@ namespace NortaBex.Tests
             files.Add(Files("/new.txt"));
             Assert.Equal("/new.txt", files.GetAllList().Single().FullPath);
 
+            // a list that fails to insert keeps the stored list
+            Assert.ThrowsAny<Exception>(() => files.Add(Files("/a.txt", null)));
+            Assert.Equal("/new.txt", files.GetAllList().Single().FullPath);
+
             files.Add(null);
             Assert.Empty(files.GetAllList());
         }

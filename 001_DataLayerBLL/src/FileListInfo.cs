@@ -18,20 +18,18 @@ namespace DataLayer.BLL
         /// <param name="lst"></param>
         public void Add(List<Model.FileListInfo> lst)
         {
-            //删除之前数据
-            this.Clear();
-
-            // Clear has already run and committed, so a null or empty list leaves the table empty
-            // instead of keeping the old rows.
-            if (lst != null && lst.Count > 0)
+            // The old rows are removed and the new ones added in one SaveChanges, so a failed insert
+            // keeps the old list; a null or empty list leaves the table empty.
+            using (MyDBContext db = new MyDBContext())
             {
-                // Clear and this insert use separate contexts and SaveChanges calls, so a failure
-                // here leaves the table empty.
-                using (MyDBContext db = new MyDBContext())
+                //删除之前数据
+                db.FileListInfo.RemoveRange(db.FileListInfo);
+
+                if (lst != null && lst.Count > 0)
                 {
                     db.FileListInfo.AddRange(lst);
-                    db.SaveChanges();
                 }
+                db.SaveChanges();
             }
         }
 
